@@ -1,0 +1,119 @@
+using System;
+using System.Numerics;
+using PABCExtensions;
+
+namespace myio_implementation______
+{
+public class myio_implementation______ {
+static myio_implementation______() {
+}
+
+public static void SetupFiles() {
+    if (PABCSystem.PABCSystem.ParamCount() < 2) 
+    {
+        PABCSystem.PABCSystem.Writeln("Недостаточно параметров!");
+        myio.FileIO.paramsExist = false;
+    }
+    else {
+        myio.FileIO.paramsExist = true;
+        myio.FileIO.fExists = true;
+        PABCSystem.PABCSystem.AssignFile(myio.FileIO.fin, PABCSystem.PABCSystem.ParamStr(1));
+        PABCSystem.PABCSystem.Reset(myio.FileIO.fin);
+        PABCSystem.PABCSystem.AssignFile(myio.FileIO.fout, PABCSystem.PABCSystem.ParamStr(2));
+        PABCSystem.PABCSystem.Rewrite(myio.FileIO.fout);
+    };
+}
+
+public static void CloseFiles() {
+    if (myio.FileIO.fExists) {
+        PABCSystem.PABCSystem.CloseFile(myio.FileIO.fin);
+        PABCSystem.PABCSystem.CloseFile(myio.FileIO.fout);
+    };
+}};
+}
+
+namespace computing_implementation______
+{
+public class computing_implementation______ {
+static computing_implementation______() {
+}
+
+public static void InitComputing() {
+}
+
+public static void ShutdownComputing() {
+}};
+}
+
+namespace lab13_v30
+{
+public class MatrixProcessor {
+public static mytypes.MatrixRows MatrixA;
+public static mytypes.MatrixRows MatrixB;
+public static int RowCountA;
+public static int ColCountA;
+public static int RowCountB;
+public static int ColCountB;
+public static double Threshold;
+public static bool initialized;
+
+public static void doAll(ref mytypes.MatrixRows x, ref int n, ref int m, ref PABCSystem.Text fin, ref PABCSystem.Text fout, char masname) {
+    myio.FileIO.vvod(ref x, ref n, ref m, ref fin);
+    PABCSystem.PABCSystem.Writeln(fout, "Matrix ", masname, " Before:");
+    myio.FileIO.vivod(x, n, m, ref fout);
+    PABCSystem.PABCSystem.Writeln(fout);
+    PABCSystem.PABCSystem.Writeln(fout);
+    int rowIndex1;
+    int rowIndex2;
+    rowIndex1 = computing.computing.sumIndex(x, n, m, computing.computing.func1) - 1;
+    PABCSystem.PABCSystem.Writeln(fout, "Row Index with func1 = ", rowIndex1 + 1);
+    if (rowIndex1 == 0) {PABCSystem.PABCSystem.Writeln(fout, "No row with func1(x) > 0");} else {computing.computing.reverse(ref x, n, m, rowIndex1);
+    PABCSystem.PABCSystem.Writeln(fout, "Matrix ", masname, " After:");
+    myio.FileIO.vivod(x, n, m, ref fout);
+    }    PABCSystem.PABCSystem.Writeln(fout);
+    PABCSystem.PABCSystem.Writeln(fout);
+    rowIndex2 = computing.computing.sumIndex(x, n, m, computing.computing.func2) - 1;
+    PABCSystem.PABCSystem.Writeln(fout, "Row Index with func2 = ", rowIndex2 + 1);
+    if (rowIndex2 == 0) {PABCSystem.PABCSystem.Writeln(fout, "No row with func2(x) > 0");} else 
+    if (rowIndex1 != 0) {computing.computing.reverse(ref x, n, m, rowIndex1);
+    computing.computing.reverse(ref x, n, m, rowIndex2);
+    PABCSystem.PABCSystem.Writeln(fout, "Matrix ", masname, " After:");
+    myio.FileIO.vivod(x, n, m, ref fout);
+    }    else {computing.computing.reverse(ref x, n, m, rowIndex2);
+    PABCSystem.PABCSystem.Writeln(fout, "Matrix ", masname, " After:");
+    myio.FileIO.vivod(x, n, m, ref fout);
+    }    PABCSystem.PABCSystem.Writeln(fout);
+    PABCSystem.PABCSystem.Writeln(fout);
+    PABCSystem.PABCSystem.Writeln(fout, "###########################==========###########################");
+    PABCSystem.PABCSystem.Writeln(fout);
+    PABCSystem.PABCSystem.Writeln(fout);
+}
+
+public static void ProcessAll() {
+    bool exitTest = true;
+    if (myio.FileIO.paramsExist && exitTest && myio.FileIO.fExists) {doAll(ref MatrixA, ref RowCountA, ref ColCountA, ref myio.FileIO.fin, ref myio.FileIO.fout, 'A');
+    doAll(ref MatrixB, ref RowCountB, ref ColCountB, ref myio.FileIO.fin, ref myio.FileIO.fout, 'B');
+    }}
+
+public static void Initialize() {
+    if (!initialized) {initialized = true;
+    PABCSystem.PABCSystem.IsConsoleApplication = true;
+    PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
+    PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
+    PABCSystem_implementation______.PABCSystem_implementation______.aq();
+    PABCExtensions_implementation______.PABCExtensions_implementation______.at();
+    myio_implementation______.myio_implementation______.SetupFiles();
+    computing_implementation______.computing_implementation______.InitComputing();
+    }
+}
+
+public static void EnsureMatrices() {
+    if (object.ReferenceEquals(MatrixA, null)) {
+        MatrixA = new mytypes.MatrixRows();
+    }	;
+    if (object.ReferenceEquals(MatrixB, null)) {
+        MatrixB = new mytypes.MatrixRows();
+    }	;
+}
+};
+}
