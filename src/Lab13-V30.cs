@@ -32,6 +32,34 @@ public static void CloseFiles() {
 }};
 }
 
+namespace myio
+{
+public class FileIO {
+public static PABCSystem.Text fin = new PABCSystem.Text();
+public static PABCSystem.Text fout = new PABCSystem.Text();
+public static bool paramsExist;
+public static bool fExists;
+
+public static void vvod(ref mytypes.MatrixRows x, ref int n, ref int m, ref PABCSystem.Text f) {
+    n = PABCSystem.PABCSystem.ReadInteger(f);
+    m = PABCSystem.PABCSystem.ReadInteger(f);
+    for (int i = 1; i <= n; i++) {
+        for (int j = 1; j <= m; j++) {
+            x[i][j] = PABCSystem.PABCSystem.ReadReal(f);
+        }
+    }
+}
+
+public static void vivod(mytypes.MatrixRows x, int n, int m, ref PABCSystem.Text f) {
+    for (int i = 1; i <= n; i++) {
+        for (int j = 1; j <= m; j++) {
+            PABCSystem.PABCSystem.Write(f, PABCSystem.PABCSystem.FormatValue(x[i][j], 8, 2));
+        }
+        PABCSystem.PABCSystem.Writeln(f);
+    }
+}};
+}
+
 namespace computing_implementation______
 {
 public class computing_implementation______ {
@@ -114,6 +142,14 @@ public static void EnsureMatrices() {
     if (object.ReferenceEquals(MatrixB, null)) {
         MatrixB = new mytypes.MatrixRows();
     }	;
+}
+
+public static void Main() {
+    Initialize();
+    EnsureMatrices();
+    ProcessAll();
+    computing_implementation______.computing_implementation______.ShutdownComputing();
+    myio_implementation______.myio_implementation______.CloseFiles();
 }
 };
 }

@@ -193,6 +193,60 @@ namespace mytypes
             return false;
         }
     }
+
+    public sealed partial class Matrix
+    {
+        /// <summary>
+        /// Длина массива: наибольшее число столбцов матрицы.
+        /// </summary>
+        public const System.Int32 UpperIndex = 10;
+
+        /// <summary>
+        /// Элементы, нумерованные с 0.
+        /// </summary>
+        public System.Double[] NullBasedArray;
+    }
+
+    /// <summary>
+    /// Матрица: массив строк Matrix той же длины, что и строка.
+    /// </summary>
+    public sealed class MatrixRows
+    {
+        /// <summary>
+        /// Пустой конструктор. У каждой строки своя Matrix.
+        /// </summary>
+        
+        public MatrixRows()
+        {
+            NullBasedArray = new Matrix[UpperIndex];
+            for (System.Int32 i = 0; i < UpperIndex; i++)
+            {
+                NullBasedArray[i] = new Matrix();
+            }
+        }
+
+        public const System.Int32 UpperIndex = Matrix.UpperIndex;
+
+        public Matrix[] NullBasedArray;
+
+        /// <summary>
+        /// Индексатор. Принимает нумерованные с 1 индексы.
+        /// </summary>
+        
+        [System.Runtime.CompilerServices.IndexerName("index")]
+        internal Matrix this[System.Int32 param]
+        {
+            get
+            {
+                return NullBasedArray[param - 1];
+            }
+        }
+    }
+
+    /// <summary>
+    /// Функция от вещественного значения.
+    /// </summary>
+    public delegate System.Double ValueFunction(System.Double x);
 }
 namespace computing
 {
