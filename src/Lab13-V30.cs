@@ -95,15 +95,15 @@ public static void doAll(ref mytypes.MatrixRows x, ref int n, ref int m, ref PAB
     int rowIndex2;
     rowIndex1 = computing.computing.sumIndex(x, n, m, computing.computing.func1) - 1;
     PABCSystem.PABCSystem.Writeln(fout, "Row Index with func1 = ", rowIndex1 + 1);
-    if (rowIndex1 == 0) {PABCSystem.PABCSystem.Writeln(fout, "No row with func1(x) > 0");} else {computing.computing.reverse(ref x, n, m, rowIndex1);
+    if (rowIndex1 == -1) {PABCSystem.PABCSystem.Writeln(fout, "No row with func1(x) > 0");} else {computing.computing.reverse(ref x, n, m, rowIndex1);
     PABCSystem.PABCSystem.Writeln(fout, "Matrix ", masname, " After:");
     myio.FileIO.vivod(x, n, m, ref fout);
     }    PABCSystem.PABCSystem.Writeln(fout);
     PABCSystem.PABCSystem.Writeln(fout);
     rowIndex2 = computing.computing.sumIndex(x, n, m, computing.computing.func2) - 1;
     PABCSystem.PABCSystem.Writeln(fout, "Row Index with func2 = ", rowIndex2 + 1);
-    if (rowIndex2 == 0) {PABCSystem.PABCSystem.Writeln(fout, "No row with func2(x) > 0");} else 
-    if (rowIndex1 != 0) {computing.computing.reverse(ref x, n, m, rowIndex1);
+    if (rowIndex2 == -1) {PABCSystem.PABCSystem.Writeln(fout, "No row with func2(x) > 0");} else 
+    if (rowIndex1 != -1) {computing.computing.reverse(ref x, n, m, rowIndex1);
     computing.computing.reverse(ref x, n, m, rowIndex2);
     PABCSystem.PABCSystem.Writeln(fout, "Matrix ", masname, " After:");
     myio.FileIO.vivod(x, n, m, ref fout);

@@ -99,9 +99,9 @@ public class ProgramTests
     }
 
     [Fact]
-    public void FirstRowChosenOrNoRowChosenLeavesTheMatrixAsItWas()
+    public void FirstRowChosenReversesNoRowAndNoRowChosenIsReported()
     {
-        // A: the first row has the largest sum for both functions; B: no row's sum is above 0.
+        // A: the first row has the largest sum for both functions, so no row comes before it; B: no row's sum is above 0.
         string report = Report("2 2\n5 1\n1 1\n2 2\n-1 -2\n-3 0\n");
         Assert.Equal("""
             Matrix A Before:
@@ -110,11 +110,15 @@ public class ProgramTests
 
 
             Row Index with func1 = 1
-            No row with func1(x) > 0
+            Matrix A After:
+                5.00    1.00
+                1.00    1.00
 
 
             Row Index with func2 = 1
-            No row with func2(x) > 0
+            Matrix A After:
+                5.00    1.00
+                1.00    1.00
 
 
 
@@ -125,15 +129,11 @@ public class ProgramTests
 
 
             Row Index with func1 = 0
-            Matrix B After:
-               -1.00   -2.00
-               -3.00    0.00
+            No row with func1(x) > 0
 
 
             Row Index with func2 = 0
-            Matrix B After:
-               -1.00   -2.00
-               -3.00    0.00
+            No row with func2(x) > 0
 
 
 
