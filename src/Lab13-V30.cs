@@ -128,8 +128,8 @@ public static void Initialize() {
     PABCSystem.PABCSystem.IsConsoleApplication = true;
     PABCSystem.PABCSystem.__CONFIG__.Add("locale", "ru");
     PABCSystem.PABCSystem.__CONFIG__.Add("full_locale", "ru-RU");
-    PABCSystem_implementation______.PABCSystem_implementation______.aq();
-    PABCExtensions_implementation______.PABCExtensions_implementation______.at();
+    PABCSystem_implementation______.PABCSystem_implementation______.InitPABCSystem();
+    PABCExtensions_implementation______.PABCExtensions_implementation______.InitPABCExtensions();
     myio_implementation______.myio_implementation______.SetupFiles();
     computing_implementation______.computing_implementation______.InitComputing();
     }

@@ -114,7 +114,7 @@ namespace PABCSystem_implementation______
         /// <summary>
         /// Инициализация системного модуля: числа читаются и пишутся с точкой при любой локали.
         /// </summary>
-        public static void aq()
+        public static void InitPABCSystem()
         {
             CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
         }
@@ -132,7 +132,7 @@ namespace PABCExtensions_implementation______
         /// <summary>
         /// Инициализация модуля расширений: здесь настраивать нечего.
         /// </summary>
-        public static void at()
+        public static void InitPABCExtensions()
         {
         }
     }
