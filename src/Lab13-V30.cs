@@ -118,8 +118,7 @@ public static void doAll(ref mytypes.MatrixRows x, ref int n, ref int m, ref PAB
 }
 
 public static void ProcessAll() {
-    bool exitTest = true;
-    if (myio.FileIO.paramsExist && exitTest && myio.FileIO.fExists) {doAll(ref MatrixA, ref RowCountA, ref ColCountA, ref myio.FileIO.fin, ref myio.FileIO.fout, 'A');
+    if (myio.FileIO.paramsExist && myio.FileIO.fExists) {doAll(ref MatrixA, ref RowCountA, ref ColCountA, ref myio.FileIO.fin, ref myio.FileIO.fout, 'A');
     doAll(ref MatrixB, ref RowCountB, ref ColCountB, ref myio.FileIO.fin, ref myio.FileIO.fout, 'B');
     }}
 

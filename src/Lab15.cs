@@ -259,13 +259,11 @@ namespace computing
         }
 
         public static double func1(double x){
-            double res = x;
-            return res;
+            return x;
         }
 
         public static double func2(double x){
-            double res = PABCSystem.PABCSystem.Power(x, 2) - 2 * x;
-            return res;
+            return PABCSystem.PABCSystem.Power(x, 2) - 2 * x;
         }
 
         public static int sumIndex(MatrixRows x, int n, int m, ValueFunction f){
