@@ -161,7 +161,7 @@ namespace mytypes
 
         public System.Collections.IEnumerator GetEnumerator()
         {
-            return ((System.Collections.IEnumerable) NullBasedArray).GetEnumerator();
+            return NullBasedArray.GetEnumerator();
         }
   
         System.Collections.Generic.IEnumerator<System.Double> System.Collections.Generic.IEnumerable<System.Double>.GetEnumerator()
